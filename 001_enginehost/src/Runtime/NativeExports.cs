@@ -497,12 +497,12 @@ public static class NativeExports
         {
             return $"{type.FullName} is marked both [ServerOnly] and [ClientOnly]; remove one.";
         }
-        if (serverOnly && kind is WorldKind.Client or WorldKind.Editor)
+        if (serverOnly && kind is WorldKind.Client or WorldKind.EditorPlay)
         {
             return $"{type.FullName} is a server-only script ([ServerOnly] or a GameMode); it runs on the dedicated server " +
                    $"(--game-mode or --server-script), not in {kind}.";
         }
-        if (clientOnly && kind == WorldKind.DedicatedServer)
+        if (clientOnly && kind == WorldKind.Server)
         {
             return $"{type.FullName} is a client-only script ([ClientOnly]); the dedicated server does not run it.";
         }
@@ -758,7 +758,7 @@ public static class NativeExports
             }
             break;
         case ManagedScriptFieldKind.Enum:
-            if (int.TryParse(valueText, NumberStyles.Integer, invariant, out int enumOrdinal))
+            if (long.TryParse(valueText, NumberStyles.Integer, invariant, out long enumOrdinal))
             {
                 value = Enum.ToObject(targetType, enumOrdinal);
                 return true;

@@ -88,7 +88,7 @@ public sealed class ScriptMetadataScanner
             ManagedScriptFieldKind.Color => value is EngineScripting.Color c ? $"{c.R.ToString("G9", invariant)},{c.G.ToString("G9", invariant)},{c.B.ToString("G9", invariant)}" : "0,0,0",
             ManagedScriptFieldKind.EntityReference => value is EngineScripting.EntityRef e ? e.EntityGuid.ToString() : Guid.Empty.ToString(),
             ManagedScriptFieldKind.AssetReference => value?.GetType().GetProperty("AssetId")?.GetValue(value) as string ?? string.Empty,
-            ManagedScriptFieldKind.Enum => value is null ? "0" : Convert.ToInt32(value, invariant).ToString(invariant),
+            ManagedScriptFieldKind.Enum => value is null ? "0" : Convert.ToInt64(value, invariant).ToString(invariant),
             _ => string.Empty
         };
     }

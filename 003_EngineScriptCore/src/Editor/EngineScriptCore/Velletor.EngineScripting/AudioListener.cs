@@ -1,7 +1,6 @@
 namespace Velletor.EngineScripting;
 
 using System.Numerics;
-using Velletor.EngineScripting.Generated;
 
 public static class AudioListener
 {

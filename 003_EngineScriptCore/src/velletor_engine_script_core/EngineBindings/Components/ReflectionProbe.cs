@@ -1,5 +1,4 @@
 using System.Numerics;
-using Velletor.EngineCore;
 
 namespace Velletor.EngineScripting;
 

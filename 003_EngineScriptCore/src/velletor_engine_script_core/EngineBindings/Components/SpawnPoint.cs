@@ -1,4 +1,3 @@
-using Velletor.EngineCore;
 
 namespace Velletor.EngineScripting;
 
