@@ -71,6 +71,8 @@ public static class NativeExports
             InstancesById.Clear();
             TypesByName.Clear();
             Catalog.Unload();
+            NativeApi.Unbind();
+            StringIds.Clear();
         }
         catch (Exception exception)
         {
@@ -453,12 +455,16 @@ public static class NativeExports
         {
             if (!typeof(EntityScript).IsAssignableFrom(type) || type == typeof(EntityScript) || type.IsAbstract) continue;
 
-            TypesByName[type.FullName ?? type.Name] = new ManagedScriptType
+            ManagedScriptType scriptType = new ManagedScriptType
             {
                 RuntimeType = type,
                 Constructor = BuildConstructor(type),
                 FieldsByName = SerializedScriptFields.Enumerate(type)
-                    .ToDictionary(static entry => entry.Field.Name, static entry => entry.Field, StringComparer.Ordinal),
+                    .SelectMany(static entry => entry.Field.GetCustomAttributes<FormerlySerializedAsAttribute>()
+                        .Select(static former => former.Name)
+                        .Prepend(entry.Field.Name)
+                        .Select(name => (Name: name, entry.Field)))
+                    .ToDictionary(static entry => entry.Name, static entry => entry.Field, StringComparer.Ordinal),
                 OnCreate = BuildAction(type, "OnCreate"),
                 OnStart = BuildAction(type, "OnStart"),
                 OnEnable = BuildAction(type, "OnEnable"),
@@ -475,6 +481,11 @@ public static class NativeExports
                 OnTriggerExit = BuildSingleArgumentAction<Entity>(type, "OnTriggerExit"),
                 OnDestroy = BuildAction(type, "OnDestroy")
             };
+            TypesByName[type.FullName ?? type.Name] = scriptType;
+            foreach (FormerTypeNameAttribute former in type.GetCustomAttributes<FormerTypeNameAttribute>())
+            {
+                TypesByName[former.FullName] = scriptType;
+            }
         }
     }
 
