@@ -131,7 +131,7 @@ internal sealed unsafe class EngineHost
     private EngineEntity Find(string name)
         => Worlds[world].FindByName(name) ?? throw new KeyNotFoundException($"no entity '{name}' in the {Worlds[world].Label} world");
 
-    private IEnumerable<ScriptInstance> On(EngineEntity entity) => instances.Where(instance => instance.EntityId == entity.Id).ToArray();
+    private IEnumerable<ScriptInstance> On(EngineEntity entity) => instances.Where(instance => instance.EntityId == entity.Id && instance.WorldId == entity.WorldId).ToArray();
 
     private void Load(string path)
     {
@@ -233,7 +233,7 @@ internal sealed unsafe class EngineHost
                 Coroutines(instance, CoroutinePhase.LateUpdate);
             }
             foreach (EngineWorld each in Worlds.Values) each.EndFrame();
-            foreach (ScriptInstance instance in instances.Where(instance => DestroyedByScripts.Contains(instance.EntityId)).ToArray())
+            foreach (ScriptInstance instance in instances.Where(instance => DestroyedByScripts.Contains((instance.WorldId, instance.EntityId))).ToArray())
             {
                 DestroyScript(instance);
             }

@@ -34,7 +34,8 @@ internal sealed class SessionPlayer
 }
 
 /// <summary>
-/// One world of the engine. What arrives during a frame (network messages, session events, UI clicks)
+/// One world of the engine. Entity ids count per world, so an entity spawned in the same order on the client and
+/// the server has the same id, which is its net id. What arrives during a frame (network messages, session events, UI clicks)
 /// is read in the next frame and cleared after it.
 /// </summary>
 internal sealed class EngineWorld
@@ -42,6 +43,7 @@ internal sealed class EngineWorld
     public required ulong Id { get; init; }
     public required uint Kind { get; init; }
     public required string Label { get; init; }
+    public uint NextEntityId { get; set; }
     public Dictionary<uint, EngineEntity> Entities { get; } = [];
     public List<NetMessage> Messages { get; private set; } = [];
     public List<NetMessage> IncomingMessages { get; private set; } = [];
@@ -76,7 +78,6 @@ internal static class EngineState
 {
     public const ulong EditorWorld = 1, ClientWorld = 2, ServerWorld = 3;
 
-    private static uint nextEntityId;
     private static readonly Dictionary<string, uint> StringIds = new(StringComparer.Ordinal);
     private static readonly List<string> Strings = [string.Empty];
     private static nint returnedText;
@@ -87,7 +88,7 @@ internal static class EngineState
     public static Dictionary<ulong, EngineWorld> Worlds { get; } = [];
     public static Dictionary<ulong, bool> ScriptEnabled { get; } = [];
     public static Dictionary<string, string> SaveSlots { get; } = new(StringComparer.Ordinal);
-    public static HashSet<uint> DestroyedByScripts { get; } = [];
+    public static HashSet<(ulong World, uint Entity)> DestroyedByScripts { get; } = [];
     public static float DeltaTime { get; set; } = 1f / 60f;
     public static unsafe int* PendingErrorFlag { get; private set; }
     /// <summary>The entity of the script the engine is running, sender of what that script sends.</summary>
@@ -101,7 +102,6 @@ internal static class EngineState
         DestroyedByScripts.Clear();
         StringIds.Clear();
         Strings.RemoveRange(1, Strings.Count - 1);
-        nextEntityId = 0;
         Trace = false;
         DeltaTime = 1f / 60f;
         RunningEntity = 0;
@@ -116,7 +116,7 @@ internal static class EngineState
 
     public static EngineEntity Spawn(ulong worldId, string name)
     {
-        EngineEntity entity = new() { Id = ++nextEntityId, WorldId = worldId, Name = name };
+        EngineEntity entity = new() { Id = ++Worlds[worldId].NextEntityId, WorldId = worldId, Name = name };
         Worlds[worldId].Entities[entity.Id] = entity;
         return entity;
     }

@@ -141,7 +141,7 @@ internal static unsafe partial class ScriptingTable
     private static void SceneDestroyEntity(ulong world, uint entity)
     {
         if (Entity("sceneDestroyEntity", world, entity) is not { } found) return;
-        DestroyedByScripts.Add(found.Id);
+        DestroyedByScripts.Add((world, found.Id));
         Destroy(found);
     }
 
