@@ -10,4 +10,12 @@ public sealed class FileJob
     internal bool Failed { get; private set; }
 
     internal unsafe FileJob(VelletorFileJob* job) => this.job = job;
+
+    /// <summary>Fails the job and tells the editor why.</summary>
+    public unsafe void Error(string message)
+    {
+        Failed = true;
+        using NativeUtf8 text = new(message);
+        job->Error(job->jobContext, text.Pointer);
+    }
 }

@@ -24,4 +24,13 @@ public readonly record struct ViewportInput(
     uint Modifiers, float Wheel)
 {
     public bool LeftPressed => (ButtonsPressed & (1u << 0)) != 0;
+
+    internal static unsafe ViewportInput From(BrimeTor.Native.VelletorViewportInput* input) => new(
+        input->hovered != 0,
+        new Vector2(input->mouseX, input->mouseY),
+        new Vector2(input->viewportWidth, input->viewportHeight),
+        new Vector3(input->rayOrigin[0], input->rayOrigin[1], input->rayOrigin[2]),
+        new Vector3(input->rayDirection[0], input->rayDirection[1], input->rayDirection[2]),
+        input->buttonsDown, input->buttonsPressed, input->buttonsReleased,
+        input->modifiers, input->wheel);
 }

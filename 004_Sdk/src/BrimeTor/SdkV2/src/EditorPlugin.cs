@@ -1,4 +1,3 @@
-using Velletor.Primitives.Abstractions;
 
 namespace BrimeTor;
 

@@ -13,6 +13,22 @@ public enum Severity : int
     Success = VelletorConstants.VELLETOR_SEVERITY_SUCCESS,
 }
 
+internal enum Result : int
+{
+    Ok = VelletorConstants.VELLETOR_OK,
+    Failed = VelletorConstants.VELLETOR_E_FAILED,
+    InvalidArgument = VelletorConstants.VELLETOR_E_INVALID_ARGUMENT,
+    NotFound = VelletorConstants.VELLETOR_E_NOT_FOUND,
+    Exists = VelletorConstants.VELLETOR_E_EXISTS,
+    Denied = VelletorConstants.VELLETOR_E_DENIED,
+    Unsupported = VelletorConstants.VELLETOR_E_UNSUPPORTED,
+    WrongThread = VelletorConstants.VELLETOR_E_WRONG_THREAD,
+    WrongState = VelletorConstants.VELLETOR_E_STATE,
+    BufferTooSmall = VelletorConstants.VELLETOR_E_BUFFER_TOO_SMALL,
+    Cancelled = VelletorConstants.VELLETOR_E_CANCELLED,
+    Limit = VelletorConstants.VELLETOR_E_LIMIT,
+}
+
 public enum PanelCategory : uint
 {
     Authoring = VelletorConstants.VELLETOR_PANEL_CATEGORY_AUTHORING,

@@ -425,6 +425,15 @@ internal static unsafe partial class Trampolines
         }
     }
 
+    /// <summary>Hands <paramref name="bytes"/> to the engine's sink in one write.</summary>
+    private static unsafe void WriteSink(VelletorByteSink* sink, byte[] bytes)
+    {
+        fixed (byte* data = bytes)
+        {
+            sink->Write(sink->sinkContext, data, (nuint)bytes.Length);
+        }
+    }
+
     /// <summary>Copies <paramref name="text"/> into a caller buffer, always NUL-terminated.</summary>
     private static unsafe void WriteText(byte* buffer, uint capacity, string text)
     {

@@ -42,6 +42,29 @@ public sealed unsafe partial class Ui
             : throw new InvalidOperationException(
                 "Ui calls are valid only inside a panel or settings page draw callback.");
 
+    public void BeginDisabled(bool disabled = true) => Api->BeginDisabled(context, disabled ? 1 : 0);
+
+    public void EndDisabled() => Api->EndDisabled(context);
+
+    public void PushId(string id)
+    {
+        VelletorUiApi* ui = Api;
+        using NativeUtf8 text = new(id);
+        ui->PushId(context, text.Pointer);
+    }
+
+    public void PopId() => Api->PopId(context);
+
+    /// <summary>Opens a collapsible group; true when it is open. Pair an open group with <see cref="EndSection"/>.</summary>
+    public bool BeginSection(string label, bool defaultOpen = true)
+    {
+        VelletorUiApi* ui = Api;
+        using NativeUtf8 text = new(label);
+        return ui->BeginSection(context, text.Pointer, defaultOpen ? VelletorConstants.VELLETOR_UI_SECTION_DEFAULT_OPEN : 0u) != 0;
+    }
+
+    public void EndSection() => Api->EndSection(context);
+
     /// <summary>Greys out the enclosed widgets; pair with a scope so the state always ends.</summary>
     public Scope Disabled(bool disabled = true)
     {
@@ -138,6 +161,14 @@ public sealed class Viewport
     internal Viewport(PluginHost host) => this.host = host;
 
     private unsafe VelletorViewportApi* Api => host.Raw->viewport;
+
+    /// <summary>Draws a debug line in the viewport, from a tool's Draw handler.</summary>
+    public unsafe void DrawLine(Vector3 from, Vector3 to, Vector4 color, float thickness = 1)
+    {
+        float* start = stackalloc float[3] { from.X, from.Y, from.Z };
+        float* end = stackalloc float[3] { to.X, to.Y, to.Z };
+        Api->DrawLine(host.Context, start, end, Pack(color), thickness);
+    }
 
     /// <summary>A debug color written as alpha, blue, green, red.</summary>
     internal static uint Pack(Vector4 color)

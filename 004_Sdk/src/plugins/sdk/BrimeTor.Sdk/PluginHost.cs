@@ -91,6 +91,26 @@ public sealed partial class PluginHost
     /// <summary>Writes an error line to the engine log.</summary>
     public void LogError(string message) => Log(Severity.Error, message);
 
+    /// <summary>Writes a line to the engine log at any severity, <see cref="Severity.Success"/> included.</summary>
+    public unsafe void Log(Severity severity, string message)
+    {
+        using NativeUtf8 text = new(message);
+        Raw->core->Log(Context, (int)severity, text.Pointer);
+    }
+
+    private unsafe string GetPath(int kind) => NativeUtf8.Read(Raw->core->GetPath(Context, kind));
+
+    /// <summary>Throws a <see cref="VelletorException"/> naming the function and the engine's reason unless the result is Ok.</summary>
+    internal unsafe void Check(int result, string function)
+    {
+        if ((Result)result == Result.Ok)
+        {
+            return;
+        }
+
+        throw new VelletorException(result, function + " failed (" + ResultName(result) + "): " + NativeUtf8.Read(Raw->core->LastError(Context)));
+    }
+
     /// <summary>The folder this plugin was loaded from.</summary>
     public string PluginFolder => GetPath(0);
 
@@ -140,6 +160,18 @@ public sealed partial class PluginHost
         {
             this.host = host;
         }
+
+        /// <summary>Ends the transaction, once.</summary>
+        public unsafe void Dispose()
+        {
+            if (disposed)
+            {
+                return;
+            }
+
+            disposed = true;
+            host.Check(host.Raw->editor->EndTransaction(host.Context), "EndTransaction");
+        }
     }
 
     /// <summary>The native strings lent during one call.</summary>
@@ -147,5 +179,16 @@ public sealed partial class PluginHost
     private struct LentStrings
     {
         public List<nint> strings;
+
+        /// <summary>Frees what <see cref="Lend"/> lent during the call.</summary>
+        public readonly void Release()
+        {
+            foreach (nint pointer in strings)
+            {
+                Marshal.FreeCoTaskMem(pointer);
+            }
+
+            strings.Clear();
+        }
     }
 }

@@ -59,6 +59,51 @@ internal static class HostExports
         }
     }
 
+    /// <summary>
+    /// Loads a plugin assembly in its own collectible context, creates its one EditorPlugin
+    /// with a host, fills the plugin callbacks and runs OnLoad.
+    /// </summary>
+    [UnmanagedCallersOnly(CallConvs = [typeof(CallConvCdecl)])]
+    public static unsafe int Load(VelletorHost* host, byte* assemblyPath, VelletorPluginCallbacks* callbacks, long* session, byte* error, int errorCapacity)
+    {
+        PluginLoadContext? context = null;
+        PluginSession? loaded = null;
+        try
+        {
+            string path = Path.GetFullPath(NativeUtf8.Read(assemblyPath));
+            string name = Path.GetFileNameWithoutExtension(path);
+            context = new PluginLoadContext(name, Path.GetDirectoryName(path)!);
+            Type type = FindPluginType(context.LoadFromFileInMemory(path));
+
+            loaded = new PluginSession(host, context, name);
+            *session = loaded.Token;
+            EditorPlugin plugin = (EditorPlugin)Activator.CreateInstance(type)!;
+            plugin.Host = new PluginHost(loaded);
+            loaded.Plugin = plugin;
+
+            UnloadState unload = loaded.Track(new UnloadState(loaded));
+            callbacks->userData = (void*)GCHandle.ToIntPtr(unload.Handle);
+            callbacks->OnUnload = &Trampolines.OnUnload;
+
+            plugin.OnLoad();
+            return (int)Result.Ok;
+        }
+        catch (Exception exception)
+        {
+            WriteError(error, errorCapacity, exception.Message);
+            if (loaded is not null)
+            {
+                loaded.Release();
+            }
+            else
+            {
+                context?.Unload();
+            }
+
+            return (int)Result.Failed;
+        }
+    }
+
     /// <summary>Releases a session's pinned states and its load context.</summary>
     [UnmanagedCallersOnly(CallConvs = [typeof(CallConvCdecl)])]
     public static void Release(long session)

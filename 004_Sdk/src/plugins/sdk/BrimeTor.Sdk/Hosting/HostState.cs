@@ -138,6 +138,29 @@ internal sealed class PluginSession
     }
 
     /// <summary>
+    /// Reports a plugin callback's failure to the engine. Runs inside the trampolines' catch
+    /// blocks, so it never throws, and does nothing once the session is released.
+    /// </summary>
+    public unsafe void Fail(string what, Exception exception)
+    {
+        try
+        {
+            VelletorHost* host = Host;
+            if (releasedFlag || host is null)
+            {
+                return;
+            }
+
+            using NativeUtf8 text = new(Name + ": " + what + " failed: " + exception);
+            host->core->ReportFailure(Context, text.Pointer);
+        }
+        catch
+        {
+            // No throw leaves a trampoline.
+        }
+    }
+
+    /// <summary>
     /// Frees the pinned states and lets the load context go. The engine must have
     /// already removed this plugin's registrations (owner-thread unload).
     /// </summary>
@@ -228,14 +251,14 @@ internal abstract class CallbackState(PluginSession session, string what)
     public ulong Registration { get; set; }
 }
 
-internal sealed class CommandState(PluginSession session, string what, Action execute, Func<bool> isEnabled, Func<bool> isChecked)
+internal sealed class CommandState(PluginSession session, string what, Action execute, Func<bool>? isEnabled, Func<bool>? isChecked)
     : CallbackState(session, what)
 {
     public Action Execute { get; } = execute;
 
-    public Func<bool> IsEnabled { get; } = isEnabled;
+    public Func<bool>? IsEnabled { get; } = isEnabled;
 
-    public Func<bool> IsChecked { get; } = isChecked;
+    public Func<bool>? IsChecked { get; } = isChecked;
 }
 
 internal sealed class DrawState(PluginSession session, string what, Action<Ui> draw, Ui ui) : CallbackState(session, what)
@@ -274,12 +297,12 @@ internal sealed class ToolState(PluginSession session, string what, ViewportTool
     public Viewport Viewport { get; } = viewport;
 }
 
-internal sealed class TaskState(PluginSession session, string what, Action<TaskProgress> run, Action<bool, string> complete)
+internal sealed class TaskState(PluginSession session, string what, Action<TaskProgress> run, Action<bool, string>? complete)
     : CallbackState(session, what)
 {
     public Action<TaskProgress> Run { get; } = run;
 
-    public Action<bool, string> Complete { get; } = complete;
+    public Action<bool, string>? Complete { get; } = complete;
 }
 
 internal sealed class PostState(PluginSession session, string what, Action action) : CallbackState(session, what)
