@@ -1,5 +1,6 @@
 using BrimeTor;
 using Velletor.EditorStandIn;
+using static Velletor.Tests.RuntimeTests;
 
 namespace Velletor.Tests;
 
@@ -24,17 +25,6 @@ public class EditorTests
         EditorHost editor = new(output);
         foreach (string command in commands) editor.Execute(command);
         return output.ToString();
-    }
-
-    private static void InOrder(string output, params string[] lines)
-    {
-        int at = 0;
-        foreach (string line in lines)
-        {
-            int found = output.IndexOf(line, at, StringComparison.Ordinal);
-            Assert.True(found >= 0, $"'{line}' missing after position {at} in:\n{output}");
-            at = found + line.Length;
-        }
     }
 
     [Fact]

@@ -10,7 +10,8 @@ public class RuntimeTests
 {
     private const string Scripts = "Velletor.Tests.Scripts.";
 
-    private static void InOrder(string output, params string[] lines)
+    /// <summary>Asserts that the lines stand in the output in this order.</summary>
+    internal static void InOrder(string output, params string[] lines)
     {
         int at = 0;
         foreach (string line in lines)
