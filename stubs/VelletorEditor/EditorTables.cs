@@ -24,7 +24,6 @@ internal static unsafe class EditorTables
     public static Dictionary<ulong, string[]> ComponentTypes { get; } = [];
     public static string PluginFolder { get; set; } = string.Empty;
     public static string LastError { get; private set; } = string.Empty;
-    public static bool Drawing { get; set; }
 
     public static void Print(string line) => Output.WriteLine(line);
 

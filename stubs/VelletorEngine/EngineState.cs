@@ -81,7 +81,7 @@ internal static class EngineState
     private static readonly Dictionary<string, uint> StringIds = new(StringComparer.Ordinal);
     private static readonly List<string> Strings = [string.Empty];
     private static nint returnedText;
-    private static nint pendingErrorText;
+    private static string pendingError = string.Empty;
 
     public static TextWriter Output { get; set; } = Console.Out;
     public static bool Trace { get; set; }
@@ -142,17 +142,14 @@ internal static class EngineState
 
     public static unsafe void SetError(string message)
     {
-        if (pendingErrorText != 0) Marshal.FreeCoTaskMem(pendingErrorText);
-        pendingErrorText = Marshal.StringToCoTaskMemUTF8(message);
+        pendingError = message;
         *PendingErrorFlag = 1;
     }
 
     public static unsafe byte* TakeError()
     {
         *PendingErrorFlag = 0;
-        nint text = pendingErrorText;
-        pendingErrorText = 0;
-        return Text(text == 0 ? string.Empty : Marshal.PtrToStringUTF8(text) ?? string.Empty);
+        return Text(pendingError);
     }
 
     /// <summary>Text handed back to the runtime; valid until the next text is returned.</summary>
