@@ -40,13 +40,19 @@ internal sealed unsafe class EngineHost
 
     public nint Table { get; }
 
-    private static int Export(string name, int result)
+    /// <summary>Reports a failed export; once it returns, answers the enabled flags its scripts changed.</summary>
+    private int Export(string name, int result)
     {
         if (result != 0) Print($"error: {name} returned {result}");
+        while (EnabledChanges.TryDequeue(out (ulong Instance, bool Enabled) change))
+        {
+            if (instances.Find(instance => instance.Id == change.Instance) is not { } changed) continue;
+            Invoke(changed, change.Enabled ? "InvokeEnable" : "InvokeDisable", change.Enabled ? &NativeExports.InvokeEnable : &NativeExports.InvokeDisable);
+        }
         return result;
     }
 
-    private static int Export(string name, string text, Func<nint, int> call)
+    private int Export(string name, string text, Func<nint, int> call)
     {
         nint utf8 = Marshal.StringToCoTaskMemUTF8(text);
         try
@@ -79,10 +85,10 @@ internal sealed unsafe class EngineHost
             case "message": Message(words[1], words.Skip(2).ToArray()); break;
             case "join": Join(words[1]); break;
             case "leave": Leave(SessionPlayer(words[1])); break;
-            case "ready": Ready(SessionPlayer(words[1]), words.Length < 3 || bool.Parse(words[2])); break;
+            case "ready": SetReady(SessionPlayer(words[1]), words.Length < 3 || bool.Parse(words[2])); break;
             case "click":
-                Worlds[world].IncomingClicks.Add(Intern(words[1]));
-                Print($"click: {words[1]} reads as clicked in the next frame");
+                Worlds[world].IncomingClicks[Intern(words[1])] = words.ElementAtOrDefault(2);
+                Print($"click: {words[1]} reads as clicked in the next frame{(words.Length > 2 ? $" with {Format(words[2])}" : string.Empty)}");
                 break;
             case "save": Save(Find(words[1])); break;
             case "restore": Restore(Find(words[1])); break;
@@ -185,19 +191,19 @@ internal sealed unsafe class EngineHost
         Print($"spawned {typeName} on {entity.Name} (entity {entity.Id}, instance {instanceId}) in the {Worlds[world].Label} world");
     }
 
-    private static int Invoke(ScriptInstance instance, string name, delegate* unmanaged[Cdecl]<ulong, int> export)
+    private int Invoke(ScriptInstance instance, string name, delegate* unmanaged[Cdecl]<ulong, int> export)
     {
         RunningEntity = instance.EntityId;
         return Export(name, export(instance.Id));
     }
 
-    private static int Invoke(ScriptInstance instance, string name, delegate* unmanaged[Cdecl]<ulong, float, int> export)
+    private int Invoke(ScriptInstance instance, string name, delegate* unmanaged[Cdecl]<ulong, float, int> export)
     {
         RunningEntity = instance.EntityId;
         return Export(name, export(instance.Id, DeltaTime));
     }
 
-    private static void Coroutines(ScriptInstance instance, CoroutinePhase phase)
+    private void Coroutines(ScriptInstance instance, CoroutinePhase phase)
     {
         RunningEntity = instance.EntityId;
         Export("InvokeCoroutineUpdate", ((delegate* unmanaged[Cdecl]<ulong, int, float, int>)&NativeExports.InvokeCoroutineUpdate)(instance.Id, (int)phase, DeltaTime));
@@ -311,12 +317,6 @@ internal sealed unsafe class EngineHost
         Print($"session: {player.Name} left");
     }
 
-    private static void Ready(SessionPlayer player, bool ready)
-    {
-        player.Ready = ready;
-        Worlds[ServerWorld].IncomingEvents.Add(new SessionEvent(2, player.ClientId, string.Empty, ready));
-        Print($"session: {player.Name} ready {Format(ready)}");
-    }
 
     private void Save(EngineEntity entity)
     {

@@ -2,6 +2,7 @@
 using System.Numerics;
 using System.Runtime.InteropServices;
 using System.Text;
+using Velletor.EngineScripting;
 
 namespace Velletor.EngineStandIn;
 
@@ -17,7 +18,8 @@ internal sealed class EngineEntity
     public Vector3 Scale { get; set; } = Vector3.One;
     public SortedDictionary<(uint Type, uint Field), object> Components { get; } = new();
     public float Health { get; set; } = 100f;
-    public float MaxHealth { get; set; } = 100f;
+    /// <summary>The Health component's max field once it is set, else the default of 100.</summary>
+    public float MaxHealth => Components.GetValueOrDefault(((uint)ComponentType.Health, 2007353376u)) is float max ? max : 100f;
     public uint? Layer { get; set; }
 }
 
@@ -49,8 +51,9 @@ internal sealed class EngineWorld
     public List<NetMessage> IncomingMessages { get; private set; } = [];
     public List<SessionEvent> Events { get; private set; } = [];
     public List<SessionEvent> IncomingEvents { get; private set; } = [];
-    public HashSet<uint> Clicked { get; private set; } = [];
-    public HashSet<uint> IncomingClicks { get; private set; } = [];
+    /// <summary>Clicked actions, each with the value or text the click gave, or null.</summary>
+    public Dictionary<uint, string?> Clicked { get; private set; } = [];
+    public Dictionary<uint, string?> IncomingClicks { get; private set; } = [];
     public ulong EventSerial { get; private set; }
     public List<SessionPlayer> Players { get; } = [];
     public string Map { get; set; } = string.Empty;
@@ -61,7 +64,7 @@ internal sealed class EngineWorld
         (Messages, IncomingMessages) = (IncomingMessages, []);
         (Events, IncomingEvents) = (IncomingEvents, []);
         (Clicked, IncomingClicks) = (IncomingClicks, []);
-        if (Clicked.Count > 0) EventSerial++;
+        if (Clicked.Count > 0) EventSerial = ++EngineState.UiEventSerial;
     }
 
     public void EndFrame()
@@ -90,6 +93,10 @@ internal static class EngineState
     public static Dictionary<string, string> SaveSlots { get; } = new(StringComparer.Ordinal);
     public static HashSet<(ulong World, uint Entity)> DestroyedByScripts { get; } = [];
     public static float DeltaTime { get; set; } = 1f / 60f;
+    /// <summary>The UI event serial, counted engine-wide; each world takes the next one when its clicks are published.</summary>
+    public static ulong UiEventSerial { get; set; }
+    /// <summary>Enabled flags that scripts changed, for the engine to answer with OnEnable/OnDisable once the call returns.</summary>
+    public static Queue<(ulong Instance, bool Enabled)> EnabledChanges { get; } = [];
     public static unsafe int* PendingErrorFlag { get; private set; }
     /// <summary>The entity of the script the engine is running, sender of what that script sends.</summary>
     public static uint RunningEntity { get; set; }
@@ -100,6 +107,8 @@ internal static class EngineState
         ScriptEnabled.Clear();
         SaveSlots.Clear();
         DestroyedByScripts.Clear();
+        EnabledChanges.Clear();
+        UiEventSerial = 0;
         StringIds.Clear();
         Strings.RemoveRange(1, Strings.Count - 1);
         Trace = false;
@@ -113,6 +122,21 @@ internal static class EngineState
     }
 
     public static EngineWorld? World(ulong id) => Worlds.GetValueOrDefault(id);
+
+    /// <summary>A message sent from one world arrives in the other world's queue.</summary>
+    public static void Deliver(ulong from, ulong to, NetMessage message)
+    {
+        Worlds[to].IncomingMessages.Add(message);
+        Print($"network: {Worlds[from].Label} sent \"{message.Name}\" ({message.Payload.Length} bytes) to the {Worlds[to].Label}");
+    }
+
+    /// <summary>Sets a session player's ready flag; the server's scripts get the ready-changed event in the next frame.</summary>
+    public static void SetReady(SessionPlayer player, bool ready)
+    {
+        player.Ready = ready;
+        Worlds[ServerWorld].IncomingEvents.Add(new SessionEvent(2, player.ClientId, string.Empty, ready));
+        Print($"session: {player.Name} ready {Format(ready)}");
+    }
 
     public static EngineEntity Spawn(ulong worldId, string name)
     {

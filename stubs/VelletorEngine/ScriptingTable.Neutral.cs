@@ -370,20 +370,6 @@ internal static unsafe partial class ScriptingTable
     }
 
     [UnmanagedCallersOnly(CallConvs = [typeof(CallConvCdecl)])]
-    private static float UiGetSliderValue(ulong worldId, uint actionId)
-    {
-        Neutral("uiGetSliderValue", worldId, actionId);
-        return default;
-    }
-
-    [UnmanagedCallersOnly(CallConvs = [typeof(CallConvCdecl)])]
-    private static byte* UiGetActionText(ulong worldId, uint actionId)
-    {
-        Neutral("uiGetActionText", worldId, actionId);
-        return Text(string.Empty);
-    }
-
-    [UnmanagedCallersOnly(CallConvs = [typeof(CallConvCdecl)])]
     private static int SceneSetCharacterModel(ulong worldId, uint entityId, byte* contentPath)
     {
         Neutral("sceneSetCharacterModel", worldId, entityId, Format(Read(contentPath)));

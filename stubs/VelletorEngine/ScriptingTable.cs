@@ -3,6 +3,7 @@
 using System.Numerics;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
+using Velletor.EngineScripting;
 using static Velletor.EngineStandIn.EngineState;
 
 namespace Velletor.EngineStandIn;
@@ -277,7 +278,11 @@ internal static unsafe partial class ScriptingTable
     private static int ScriptGetEnabled(ulong world, ulong instance) => ScriptEnabled.GetValueOrDefault(instance, true) ? 1 : 0;
 
     [UnmanagedCallersOnly(CallConvs = [typeof(CallConvCdecl)])]
-    private static void ScriptSetEnabled(ulong world, ulong instance, int enabled) => ScriptEnabled[instance] = enabled != 0;
+    private static void ScriptSetEnabled(ulong world, ulong instance, int enabled)
+    {
+        if (ScriptEnabled.GetValueOrDefault(instance, true) != (enabled != 0)) EnabledChanges.Enqueue((instance, enabled != 0));
+        ScriptEnabled[instance] = enabled != 0;
+    }
 
     // Time, strings, worlds.
     [UnmanagedCallersOnly(CallConvs = [typeof(CallConvCdecl)])]
@@ -295,7 +300,7 @@ internal static unsafe partial class ScriptingTable
     [UnmanagedCallersOnly(CallConvs = [typeof(CallConvCdecl)])]
     private static uint WorldGetKind(ulong world) => World(world)?.Kind ?? 0;
 
-    // Network: what one world sends arrives in the other world's queue.
+    // Network: what one world sends arrives in the other world's queue. The stand-in's client world is client 1.
     [UnmanagedCallersOnly(CallConvs = [typeof(CallConvCdecl)])]
     private static uint NetworkGetMode(ulong world) => world switch { ServerWorld => 2u, ClientWorld => 1u, _ => 0u };
 
@@ -311,8 +316,19 @@ internal static unsafe partial class ScriptingTable
         ulong destination = world switch { ClientWorld => ServerWorld, ServerWorld => ClientWorld, _ => 0 };
         if (destination == 0) return 0;
         NetMessage message = new(world == ClientWorld ? 1u : 0u, RunningEntity, targetNetId, Read(name), new ReadOnlySpan<byte>(payload, (int)length).ToArray());
-        Worlds[destination].IncomingMessages.Add(message);
-        Print($"network: {Worlds[world].Label} sent \"{message.Name}\" ({length} bytes) to the {Worlds[destination].Label}");
+        // From the server, target 1 reaches the one client named and target 3 every client but the one named.
+        if (world == ServerWorld && (target == 1 && clientId != 1 || target == 3 && clientId == 1))
+        {
+            Print($"network: server sent \"{message.Name}\" to no client");
+            return target == 1 ? 0 : 1;
+        }
+        // The session reads a client's ready message itself.
+        if (destination == ServerWorld && message.Name == GameSession.ReadyMessage && Player(ServerWorld, message.SenderClientId) is { } player)
+        {
+            SetReady(player, message.Payload is [1]);
+            return 1;
+        }
+        Deliver(world, destination, message);
         return 1;
     }
 
@@ -388,8 +404,7 @@ internal static unsafe partial class ScriptingTable
     private static int SessionSetPlayerReady(ulong world, uint clientId, int ready)
     {
         if (Player(world, clientId) is not { } player) return 0;
-        player.Ready = ready != 0;
-        Worlds[world].IncomingEvents.Add(new SessionEvent(2, clientId, string.Empty, player.Ready));
+        SetReady(player, ready != 0);
         return 1;
     }
 
@@ -400,6 +415,7 @@ internal static unsafe partial class ScriptingTable
         server.Map = Read(map);
         server.IncomingEvents.Add(new SessionEvent(3, 0, server.Map, false));
         Print($"session: travel to {server.Map}");
+        SendToClient(GameSession.TravelMessage, server.Map);
         return 1;
     }
 
@@ -416,11 +432,27 @@ internal static unsafe partial class ScriptingTable
         server.MatchState = Read(state);
         server.IncomingEvents.Add(new SessionEvent(4, 0, server.MatchState, false));
         Print($"session: match state {server.MatchState}");
+        SendToClient(GameSession.MatchStateMessage, server.MatchState);
     }
 
-    // UI: an action named by the click command reads as clicked for the next frame.
+    /// <summary>The server's session tells the client of its transitions.</summary>
+    private static void SendToClient(string name, string text)
+    {
+        NetworkWriter writer = new();
+        writer.WriteString(text);
+        Deliver(ServerWorld, ClientWorld, new NetMessage(0, 0, 0, name, writer.ToArray()));
+    }
+
+    // UI: an action named by the click command reads as clicked for the next frame, with the value or text the click gave.
     [UnmanagedCallersOnly(CallConvs = [typeof(CallConvCdecl)])]
-    private static int UiIsActionClicked(ulong world, uint action) => World(world)?.Clicked.Contains(action) == true ? 1 : 0;
+    private static int UiIsActionClicked(ulong world, uint action) => World(world)?.Clicked.ContainsKey(action) == true ? 1 : 0;
+
+    [UnmanagedCallersOnly(CallConvs = [typeof(CallConvCdecl)])]
+    private static float UiGetSliderValue(ulong world, uint action)
+        => float.TryParse(World(world)?.Clicked.GetValueOrDefault(action), System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out float value) ? value : 0f;
+
+    [UnmanagedCallersOnly(CallConvs = [typeof(CallConvCdecl)])]
+    private static byte* UiGetActionText(ulong world, uint action) => Text(World(world)?.Clicked.GetValueOrDefault(action) ?? string.Empty);
 
     [UnmanagedCallersOnly(CallConvs = [typeof(CallConvCdecl)])]
     private static ulong UiGetEventSerial(ulong world) => World(world)?.EventSerial ?? 0;

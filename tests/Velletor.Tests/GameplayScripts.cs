@@ -62,6 +62,17 @@ public sealed class Early : EntityScript
     protected override void OnUpdate(float deltaTime) => Debug.Log("early update");
 }
 
+public sealed class Napper : EntityScript
+{
+    protected override void OnUpdate(float deltaTime)
+    {
+        Debug.Log("nap update");
+        Enabled = false;
+    }
+
+    protected override void OnDisable() => Debug.Log("nap disable");
+}
+
 public sealed class Sensor : EntityScript
 {
     protected override void OnCollisionEnter(Collision collision) => Debug.Log($"collision enter {collision.Other.Name} at {collision.Point}");
@@ -76,18 +87,29 @@ public sealed class Sensor : EntityScript
 public sealed class Messenger : EntityScript
 {
     public string Send = string.Empty;
+    public uint Client;
 
     protected override void OnUpdate(float deltaTime)
     {
         if (Send.Length == 0) return;
         NetworkWriter writer = new();
         writer.WriteString($"{Send} from {Entity.Name}");
-        Network.SendToServer("Chat", writer);
+        _ = Client == 0 ? Network.SendToServer("Chat", writer) : Network.SendToClient(Client, "Chat", writer);
         Send = string.Empty;
     }
 
     protected override void OnNetworkMessage(NetworkMessage message)
-        => Debug.Log($"{Entity.Name} got {message.Name} \"{(message.Payload.Length > 0 ? message.CreateReader().ReadString() : string.Empty)}\" from client {message.SenderClientId} sender {message.SenderNetId.Value}");
+    {
+        if (GameSession.TryReadTravel(message, out string map)) Debug.Log($"{Entity.Name} told travel {map}");
+        else if (GameSession.TryReadMatchState(message, out string state)) Debug.Log($"{Entity.Name} told match {state}");
+        else Debug.Log($"{Entity.Name} got {message.Name} \"{(message.Payload.Length > 0 ? message.CreateReader().ReadString() : string.Empty)}\" from client {message.SenderClientId} sender {message.SenderNetId.Value}");
+    }
+}
+
+[ClientOnly]
+public sealed class Guest : EntityScript
+{
+    protected override void OnStart() => GameSession.RequestReady();
 }
 
 public sealed class Lobby : GameMode
@@ -112,7 +134,9 @@ public sealed class Hud : EntityScript
     protected override void OnStart()
     {
         UIWidget play = UI.GetWidget(Entity, "Play");
-        play.OnClick += () => Debug.Log("play clicked");
+        play.OnClick += () => Debug.Log($"play clicked in {World.Current.Kind}");
+        UI.GetWidget(Entity, "Volume").OnChanged += value => Debug.Log($"volume {value}");
+        UI.GetWidget(Entity, "Name").OnTextChanged += text => Debug.Log($"name {text}");
         play.Text = "Start";
         UI.SetProgress(Entity, "Bar", 0.5f);
     }
@@ -156,6 +180,8 @@ public sealed class EngineUser : EntityScript
         Debug.Log($"child {Hierarchy.GetChildCount(Entity)} {Hierarchy.FindChild(Entity, "Child").Name} world {child.Transform.WorldPosition}");
         ComponentAccess.SetFloat(Entity, ComponentType.Health, 7u, 2.5f);
         Debug.Log($"component {ComponentAccess.Has(Entity, ComponentType.Health)} {ComponentAccess.GetFloat(Entity, ComponentType.Health, 7u)}");
+        Health.SetMax(Entity, 250f);
+        Health.SetCurrent(Entity, 500f);
         Health.ApplyDamage(Entity, 30f);
         Gameplay.SetLayer(Entity, GameplayLayer.Floor);
         Debug.Log($"health {Health.GetCurrent(Entity)}/{Health.GetMax(Entity)} layer {Gameplay.GetLayer(Entity)} time {Time.DeltaTime}");

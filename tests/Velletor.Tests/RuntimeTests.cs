@@ -116,6 +116,10 @@ public class RuntimeTests
         InOrder(output, "[Info] start", "[Info] fixed update", "[Info] coroutine after fixed update", "[Info] early update", "[Info] update 0.02",
             "[Info] late update", "[Info] coroutine after late update", "tick: 1", "[Info] disable", "tick: 1", "[Info] enable", "[Info] disable", "[Info] destroy", "destroyed Box");
         Assert.Equal(1, output.Split("[Info] update").Length - 1);
+
+        string napped = Run(Load, $"spawn Nap {Scripts}Napper", "tick", "tick");
+        InOrder(napped, "[Info] nap update", "[Info] nap disable", "tick: 1", "tick: 1");
+        Assert.Equal(1, napped.Split("nap update").Length - 1);
     }
 
     [Fact]
@@ -153,7 +157,8 @@ public class RuntimeTests
     public void ServerDeliversTargetedAndSenderMessagesToTheirEntityOnly()
     {
         string output = Run(Load, "world server", $"spawn A {Scripts}Messenger", $"spawn B {Scripts}Messenger",
-            "message Ping hi to B", "tick", "message Wave", "tick", "world client", $"spawn C {Scripts}Messenger", $"spawn D {Scripts}Messenger", "message Note to C", "tick");
+            "message Ping hi to B", "tick", "message Wave", "tick", "world client", $"spawn C {Scripts}Messenger", $"spawn D {Scripts}Messenger", "message Note to C", "tick",
+            "world server", $"spawn E {Scripts}Messenger Send=far Client=99", $"spawn F {Scripts}Messenger Send=near Client=1", "tick 2");
 
         Assert.Contains("[Info] B got Ping \"hi\"", output);
         Assert.DoesNotContain("A got Ping", output);
@@ -161,27 +166,33 @@ public class RuntimeTests
         Assert.Contains("[Info] B got Wave", output);
         Assert.Contains("[Info] C got Note", output);
         Assert.Contains("[Info] D got Note", output);
+        Assert.Contains("[Info] C got Chat \"near from F\" from client 0 sender 4", output);
+        Assert.DoesNotContain("far from", output);
     }
 
     [Fact]
     public void GameModeGetsSessionEvents()
     {
         string output = Run(Load, "world server", $"spawn Rules {Scripts}Lobby", "join alice", "join bob", "tick",
-            "ready alice", "tick", "ready bob", "tick 2", "leave bob", "tick", "ready nobody");
+            "world client", $"spawn Guest {Scripts}Guest", $"spawn Watcher {Scripts}Messenger", "tick 2", "ready bob", "tick 2", "leave bob", "tick", "ready nobody");
 
         InOrder(output, "[Info] joined alice True of 2", "[Info] joined bob True of 2", "[Info] ready alice True all False",
-            "[Info] ready bob True all True", "[Info] match Playing", "[Info] travelled Scenes/Arena.kscene Scenes/Arena.kscene", "[Info] left 2",
+            "[Info] ready bob True all True", "[Info] match Playing", "[Info] travelled Scenes/Arena.kscene Scenes/Arena.kscene",
+            "[Info] Watcher told match Playing", "[Info] Watcher told travel Scenes/Arena.kscene", "[Info] left 2",
             "error: ready nobody: no player 'nobody' in the session");
+        Assert.DoesNotContain("got Velletor.Session", output);
     }
 
     [Fact]
     public void WidgetEventsFireAndUiSettersReachTheEngine()
     {
-        string output = Run(Load, $"spawn Canvas {Scripts}Hud", "tick", "click @1:Play", "tick", "tick");
+        string output = Run(Load, $"spawn Canvas {Scripts}Hud", "world client", $"spawn Canvas {Scripts}Hud", "tick",
+            "world editor", "click @1:Play", "click ~1:Volume 0.75", "click ~1:Name \"hello\"", "tick", "world client", "click @1:Play", "tick", "tick");
 
         Assert.Contains("ui: Canvas/Play text \"Start\"", output);
         Assert.Contains("ui: Canvas/Bar progress 0.5", output);
-        Assert.Equal(1, output.Split("[Info] play clicked").Length - 1);
+        InOrder(output, "[Info] play clicked in EditorPlay", "[Info] volume 0.75", "[Info] name hello", "[Info] play clicked in Client");
+        Assert.Equal(2, output.Split("[Info] play clicked").Length - 1);
     }
 
     [Fact]
@@ -209,11 +220,11 @@ public class RuntimeTests
     {
         string output = Run(Load, $"spawn Root {Scripts}EngineUser", "trace on", "tick", "show Root", "show Child");
 
-        InOrder(output, "[Info] child 1 Child world <11, 0, 0>", "[Info] component True 2.5", "[Info] health 70/100 layer Floor time 0.016666668",
+        InOrder(output, "[Info] child 1 Child world <11, 0, 0>", "[Info] component True 2.5", "[Info] health 220/250 layer Floor time 0.016666668",
             "trace: inputIsKeyDown(32)", "trace: physicsRaycast(1, (0, 0, 0), (-0, -1, -0), 10,", "[Warning] input False ray False",
             "savegame: saved slot1", "[Info] savegame 3 EditorPlay",
             "[Error] System.InvalidOperationException: transformGetPosition: entity 2 does not exist in world 1.",
-            "Root (entity 1): position (10, 0, 0)", "health 70/100 layer 1", "component Health field #7 = 2.5", "error: show Child");
+            "Root (entity 1): position (10, 0, 0)", "health 220/250 layer 1", "component Health field #7 = 2.5", "error: show Child");
         Assert.DoesNotContain("[Info] never", output);
     }
 
