@@ -110,9 +110,15 @@ internal sealed unsafe class EditorHost
             ? callbacks
             : throw new KeyNotFoundException($"no {kind} '{id}' is registered");
 
+    /// <summary>Loads one plugin at a time; a refused load leaves nothing behind.</summary>
     private void Load(string path)
     {
-        string fullPath = Path.GetFullPath(path);
+        if (session != 0)
+        {
+            Print("error: a plugin is loaded; unload it first");
+            return;
+        }
+        string fullPath = Path.GetFullPath(path), folder = PluginFolder;
         PluginFolder = Path.GetDirectoryName(fullPath)!;
         nint utf8 = Marshal.StringToCoTaskMemUTF8(fullPath);
         byte* error = stackalloc byte[4096];
@@ -122,6 +128,8 @@ internal sealed unsafe class EditorHost
         Marshal.FreeCoTaskMem(utf8);
         if (result != VELLETOR_OK)
         {
+            PluginFolder = folder;
+            Drop();
             Print("error: " + Read(error));
             return;
         }
@@ -277,16 +285,19 @@ internal sealed unsafe class EditorHost
     {
         if (session == 0) throw new KeyNotFoundException("no plugin is loaded");
         callbacks.OnUnload(callbacks.userData);
-        foreach (EditorRegistration left in Registrations.ToArray())
-        {
-            Registrations.Remove(left);
-            Print($"removed what the plugin left: {left.Kind} {left.Id}");
-        }
-        Tasks.Clear();
-        Posted.Clear();
+        foreach (EditorRegistration left in Registrations) Print($"removed what the plugin left: {left.Kind} {left.Id}");
+        Drop();
         ((delegate* unmanaged[Cdecl]<long, void>)Export("Release"))(session);
         bool collected = ((delegate* unmanaged[Cdecl]<long, int, int>)Export("IsCollected"))(session, 10) != 0;
         Print($"unloaded session {session}; context collected: {collected}");
         session = 0;
+    }
+
+    /// <summary>Removes what the plugin registered or queued, as the editor does when it drops a plugin.</summary>
+    private static void Drop()
+    {
+        Registrations.Clear();
+        Tasks.Clear();
+        Posted.Clear();
     }
 }

@@ -215,7 +215,7 @@ internal static unsafe class EditorTables
         return VELLETOR_OK;
     }
 
-    // Ui: each call printed as an indented line while a panel or page draws; a section is open by default.
+    // Ui: each call printed as an indented line while a panel or page draws; a section is open as first drawn when its default-open flag is given.
     private static void Draw(string line, int change = 0)
     {
         if (change < 0) depth += change;
@@ -238,8 +238,9 @@ internal static unsafe class EditorTables
     [UnmanagedCallersOnly(CallConvs = [typeof(CallConvCdecl)])]
     private static int BeginSection(nint context, byte* label, uint flags)
     {
-        Draw($"section {Read(label)}{((flags & VELLETOR_UI_SECTION_DEFAULT_OPEN) != 0 ? " (default open)" : string.Empty)}", 1);
-        return 1;
+        bool open = (flags & VELLETOR_UI_SECTION_DEFAULT_OPEN) != 0;
+        Draw($"section {Read(label)} ({(open ? "open" : "closed")})", open ? 1 : 0);
+        return open ? 1 : 0;
     }
 
     [UnmanagedCallersOnly(CallConvs = [typeof(CallConvCdecl)])]

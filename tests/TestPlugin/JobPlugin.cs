@@ -13,6 +13,13 @@ public sealed class JobPlugin : EditorPlugin
     public override void OnLoad()
     {
         PluginHost host = Host!;
+        // Copied beside a file named "refuse", the plugin registers two commands and then fails its load.
+        if (File.Exists(Path.Combine(host.PluginFolder, "refuse")))
+        {
+            host.RegisterCommand(new CommandOptions("early-one", "Early One"), () => { });
+            host.RegisterCommand(new CommandOptions("early-two", "Early Two"), () => { });
+            throw new InvalidOperationException("load refused");
+        }
         host.RegisterCommand(new CommandOptions("toggle", "Toggle"), () => toggled = !toggled, isChecked: () => toggled);
         host.RegisterCommand(new CommandOptions("never", "Never"), () => host.Log("never runs"), isEnabled: () => false);
         host.RegisterCommand(new CommandOptions("throw", "Throw"), () => throw new InvalidOperationException("command broke"));
@@ -69,7 +76,8 @@ public sealed class JobPlugin : EditorPlugin
                 using (ui.Disabled())
                 {
                 }
-            }, defaultOpen: false);
+            });
+            ui.Section("More", () => host.Log("closed content"), defaultOpen: false);
             host.Log($"drawn {ui.Width}x{ui.Height}");
         });
         host.RegisterSettingsPage(new SettingsPageOptions("page", "Page"), ui => ui.Section("Options", () => { }));

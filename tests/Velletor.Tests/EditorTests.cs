@@ -41,12 +41,18 @@ public class EditorTests
     [Fact]
     public void LoadCreatesThePluginAndRefusesAssembliesWithoutExactlyOne()
     {
-        string output = Edit("load " + Plugin, "list", "load " + typeof(FirstTwin).Assembly.Location,
-            "load " + Path.Combine(AppContext.BaseDirectory, "Velletor.EngineScripting.dll"));
+        string refused = Directory.CreateTempSubdirectory().FullName;
+        File.Copy(Plugin, Path.Combine(refused, "TestPlugin.dll"));
+        File.WriteAllText(Path.Combine(refused, "refuse"), string.Empty);
 
-        InOrder(output, "loaded TestPlugin.dll (session", "command toggle", "viewport tool ruler", "command toggle (handle ",
-            "error: Several classes derive from EditorPlugin (Velletor.Tests.FirstTwin, Velletor.Tests.SecondTwin); keep one per plugin.",
-            "error: No class derives from BrimeTor.EditorPlugin in Velletor.EngineScripting.");
+        string output = Edit("load " + typeof(FirstTwin).Assembly.Location, "load " + Path.Combine(AppContext.BaseDirectory, "Velletor.EngineScripting.dll"),
+            "load " + Path.Combine(refused, "TestPlugin.dll"), "list", "load " + Plugin, "list", "load " + Plugin, "run toggle", "unload");
+
+        InOrder(output, "error: Several classes derive from EditorPlugin (Velletor.Tests.FirstTwin, Velletor.Tests.SecondTwin); keep one per plugin.",
+            "error: No class derives from BrimeTor.EditorPlugin in Velletor.EngineScripting.", "error: load refused",
+            "loaded TestPlugin.dll (session", "command toggle", "viewport tool ruler", "command toggle (handle ",
+            "error: a plugin is loaded; unload it first", "command ran, checked True", "context collected: True");
+        Assert.DoesNotContain("early-", output);
     }
 
     [Fact]
@@ -65,9 +71,10 @@ public class EditorTests
     {
         string output = Edit("load " + Plugin, "draw panel 640 480", "draw page", "run stale-ui");
 
-        InOrder(output, "draw panel panel (640x480)", "  section Main\n", "    push id row", "      begin disabled True", "      end disabled",
-            "    pop id", "  end section", "[Info] drawn 640x480", "draw settings page page", "  section Options (default open)",
+        InOrder(output, "draw panel panel (640x480)", "  section Main (open)", "    push id row", "      begin disabled True", "      end disabled",
+            "    pop id", "  end section", "  section More (closed)", "[Info] drawn 640x480", "draw settings page page", "\n  section Options (open)",
             "TestPlugin: stale-ui failed: System.InvalidOperationException: Ui calls are valid only inside a panel or settings page draw callback.");
+        Assert.DoesNotContain("closed content", output);
     }
 
     [Fact]
