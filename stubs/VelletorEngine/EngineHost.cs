@@ -317,7 +317,6 @@ internal sealed unsafe class EngineHost
         Print($"session: {player.Name} left");
     }
 
-
     private void Save(EngineEntity entity)
     {
         foreach (ScriptInstance instance in On(entity))

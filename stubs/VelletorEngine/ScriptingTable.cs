@@ -1,5 +1,6 @@
 // Stand-in for the native Velletor engine: the entries of the native scripting table that keep engine state.
 // Every other entry is in ScriptingTable.Neutral.cs.
+using System.Globalization;
 using System.Numerics;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
@@ -449,7 +450,7 @@ internal static unsafe partial class ScriptingTable
 
     [UnmanagedCallersOnly(CallConvs = [typeof(CallConvCdecl)])]
     private static float UiGetSliderValue(ulong world, uint action)
-        => float.TryParse(World(world)?.Clicked.GetValueOrDefault(action), System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out float value) ? value : 0f;
+        => float.TryParse(World(world)?.Clicked.GetValueOrDefault(action), NumberStyles.Float, CultureInfo.InvariantCulture, out float value) ? value : 0f;
 
     [UnmanagedCallersOnly(CallConvs = [typeof(CallConvCdecl)])]
     private static byte* UiGetActionText(ulong world, uint action) => Text(World(world)?.Clicked.GetValueOrDefault(action) ?? string.Empty);
