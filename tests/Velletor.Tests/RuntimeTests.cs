@@ -77,8 +77,8 @@ public class RuntimeTests
     [Fact]
     public void WrongKindUnparseableTextOrUnknownNamesAreRefused()
     {
-        string output = Run(Load, $"spawn Box {Scripts}Lifecycle Count=many Speed=", $"spawn Box {Scripts}Nothing", $"spawn Box {Scripts}Lifecycle Absent=1");
-        Assert.Equal(2, output.Split("error: SetFieldValue returned -1").Length - 1);
+        string output = Run(Load, $"spawn Box {Scripts}Lifecycle Count=many Speed= Precise=1,5", $"spawn Box {Scripts}Nothing", $"spawn Box {Scripts}Lifecycle Absent=1");
+        Assert.Equal(3, output.Split("error: SetFieldValue returned -1").Length - 1);
         Assert.Contains("error: CreateInstance returned -1", output);
         Assert.Contains("has no field 'Absent'", output);
 

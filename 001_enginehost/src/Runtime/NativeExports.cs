@@ -659,14 +659,14 @@ public static class NativeExports
             }
             break;
         case ManagedScriptFieldKind.Float:
-            if (float.TryParse(valueText, NumberStyles.Float | NumberStyles.AllowThousands, invariant, out float floatValue))
+            if (float.TryParse(valueText, NumberStyles.Float, invariant, out float floatValue))
             {
                 value = floatValue;
                 return true;
             }
             break;
         case ManagedScriptFieldKind.Double:
-            if (double.TryParse(valueText, NumberStyles.Float | NumberStyles.AllowThousands, invariant, out double doubleValue))
+            if (double.TryParse(valueText, NumberStyles.Float, invariant, out double doubleValue))
             {
                 value = doubleValue;
                 return true;
