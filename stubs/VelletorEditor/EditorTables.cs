@@ -147,7 +147,7 @@ internal static unsafe class EditorTables
         for (int i = 0; i < desc->fieldCount; i++)
         {
             VelletorFieldDesc* field = (VelletorFieldDesc*)((byte*)desc->fields + i * desc->fieldDescSize);
-            fields[i + 1] = $"{Read(field->name)}:{(VelletorValueType)field->type}";
+            fields[i + 1] = $"{Read(field->name)}:{(VelletorValueType)field->type}" + (field->hasRange != 0 ? $" [{field->minimum}, {field->maximum}]" : "");
         }
         *id = ++nextHandle;
         ComponentTypes[*id] = fields;

@@ -35,7 +35,8 @@ public sealed class JobPlugin : EditorPlugin
             }
             ComponentType type = host.RegisterComponentType(new ComponentTypeOptions("Spin", [
                 new ComponentField("Speed", VelletorValueType.VELLETOR_VALUE_FLOAT) { Default = 2f, Minimum = 0f, Maximum = 10f },
-                new ComponentField("Label", VelletorValueType.VELLETOR_VALUE_STRING) { Default = "x" }]));
+                new ComponentField("Label", VelletorValueType.VELLETOR_VALUE_STRING) { Default = "x" },
+                new ComponentField("Turns", VelletorValueType.VELLETOR_VALUE_INT) { Minimum = 1f }]));
             host.Log($"component type {type.IsValid}");
             try
             {

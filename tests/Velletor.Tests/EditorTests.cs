@@ -126,7 +126,7 @@ public class EditorTests
 
         InOrder(output, "[Info] at Info", "[Warning] at Warning", "[Error] at Error", "[Success] at Success", "[Info] folders True True True True",
             "[Info] content from content", "transaction begins: Rename", "[Info] inside transaction", "transaction ends",
-            "component type Spin (Speed:VELLETOR_VALUE_FLOAT, Label:VELLETOR_VALUE_STRING)", "[Info] component type True",
+            "component type Spin (Speed:VELLETOR_VALUE_FLOAT [0, 10], Label:VELLETOR_VALUE_STRING, Turns:VELLETOR_VALUE_INT [1, 3.4028235E+38])", "[Info] component type True",
             "[Error] ReadContentFile failed (not found): no content file missing.txt",
             "[Error] -4 RegisterCommand failed (exists): a command with id 'toggle' is already registered", "unregistered command temporary");
         Assert.DoesNotContain("command temporary (handle", output);

@@ -292,8 +292,8 @@ public sealed partial class PluginHost
                     type = (uint)field.Type,
                     flags = field.Flags,
                     defaultValue = Value(field.Type, field.Default, ref lent),
-                    minimum = field.Minimum ?? 0,
-                    maximum = field.Maximum ?? 0,
+                    minimum = field.Minimum ?? float.MinValue,
+                    maximum = field.Maximum ?? float.MaxValue,
                     hasRange = field.Minimum is not null || field.Maximum is not null ? 1 : 0,
                 };
             }
