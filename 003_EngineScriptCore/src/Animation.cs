@@ -50,63 +50,63 @@ public static class Animator
     public static float GetEventPayload(Entity entity, int eventIndex) => entity.IsAlive && eventIndex >= 0 ? InternalCalls.Animator_GetEventPayload(entity.WorldId, entity.Handle, (uint)eventIndex) : 0f;
 
     // ---- Boolean ----
-    public static bool IsEnabled(Entity entity) => ComponentAccess.GetBool(entity, ComponentType.Animator, 3121033788u);
-    public static void SetEnabled(Entity entity, bool value) => ComponentAccess.SetBool(entity, ComponentType.Animator, 3121033788u, value);
+    public static bool IsEnabled(Entity entity) => ComponentAccess.GetBool(entity, ComponentType.Animator, ScriptFields.Animator.Enabled);
+    public static void SetEnabled(Entity entity, bool value) => ComponentAccess.SetBool(entity, ComponentType.Animator, ScriptFields.Animator.Enabled, value);
     // ---- Boolean ----
-    public static bool IsPlaying(Entity entity) => ComponentAccess.GetBool(entity, ComponentType.Animator, 3699836235u);
-    public static void SetPlaying(Entity entity, bool value) => ComponentAccess.SetBool(entity, ComponentType.Animator, 3699836235u, value);
+    public static bool IsPlaying(Entity entity) => ComponentAccess.GetBool(entity, ComponentType.Animator, ScriptFields.Animator.Playing);
+    public static void SetPlaying(Entity entity, bool value) => ComponentAccess.SetBool(entity, ComponentType.Animator, ScriptFields.Animator.Playing, value);
     // ---- Boolean ----
-    public static bool IsRootMotionApplied(Entity entity) => ComponentAccess.GetBool(entity, ComponentType.Animator, 2923437323u);
-    public static void SetApplyRootMotion(Entity entity, bool value) => ComponentAccess.SetBool(entity, ComponentType.Animator, 2923437323u, value);
+    public static bool IsRootMotionApplied(Entity entity) => ComponentAccess.GetBool(entity, ComponentType.Animator, ScriptFields.Animator.ApplyRootMotion);
+    public static void SetApplyRootMotion(Entity entity, bool value) => ComponentAccess.SetBool(entity, ComponentType.Animator, ScriptFields.Animator.ApplyRootMotion, value);
     // ---- Vector3 ----
-    public static Vector3 GetLastRootMotionDelta(Entity entity) => ComponentAccess.GetVector3(entity, ComponentType.Animator, 1338786221u);
+    public static Vector3 GetLastRootMotionDelta(Entity entity) => ComponentAccess.GetVector3(entity, ComponentType.Animator, ScriptFields.Animator.LastRootMotionDelta);
     // ---- Vector3 ----
-    public static Vector3 GetLastRootMotionEulerDelta(Entity entity) => ComponentAccess.GetVector3(entity, ComponentType.Animator, 4206328120u);
+    public static Vector3 GetLastRootMotionEulerDelta(Entity entity) => ComponentAccess.GetVector3(entity, ComponentType.Animator, ScriptFields.Animator.LastRootMotionEulerDelta);
     // ---- Float ----
-    public static float GetSpeed(Entity entity) => ComponentAccess.GetFloat(entity, ComponentType.Animator, 4040715506u);
-    public static void SetSpeed(Entity entity, float value) => ComponentAccess.SetFloat(entity, ComponentType.Animator, 4040715506u, value);
+    public static float GetSpeed(Entity entity) => ComponentAccess.GetFloat(entity, ComponentType.Animator, ScriptFields.Animator.Speed);
+    public static void SetSpeed(Entity entity, float value) => ComponentAccess.SetFloat(entity, ComponentType.Animator, ScriptFields.Animator.Speed, value);
     // ---- Float ----
-    public static float GetCurrentTime(Entity entity) => ComponentAccess.GetFloat(entity, ComponentType.Animator, 3475739729u);
-    public static void SetCurrentTime(Entity entity, float value) => ComponentAccess.SetFloat(entity, ComponentType.Animator, 3475739729u, value);
+    public static float GetCurrentTime(Entity entity) => ComponentAccess.GetFloat(entity, ComponentType.Animator, ScriptFields.Animator.CurrentTime);
+    public static void SetCurrentTime(Entity entity, float value) => ComponentAccess.SetFloat(entity, ComponentType.Animator, ScriptFields.Animator.CurrentTime, value);
     // ---- String ----
-    public static string GetCurrentState(Entity entity) => ComponentAccess.GetString(entity, ComponentType.Animator, 705361213u);
+    public static string GetCurrentState(Entity entity) => ComponentAccess.GetString(entity, ComponentType.Animator, ScriptFields.Animator.CurrentState);
     // ---- String ----
-    public static string GetNextState(Entity entity) => ComponentAccess.GetString(entity, ComponentType.Animator, 1469913083u);
-    public static void SetNextState(Entity entity, string value) => ComponentAccess.SetString(entity, ComponentType.Animator, 1469913083u, value);
+    public static string GetNextState(Entity entity) => ComponentAccess.GetString(entity, ComponentType.Animator, ScriptFields.Animator.NextState);
+    public static void SetNextState(Entity entity, string value) => ComponentAccess.SetString(entity, ComponentType.Animator, ScriptFields.Animator.NextState, value);
     // ---- Handle ----
-    public static ulong GetSkeleton(Entity e) => ComponentAccess.GetULong(e, ComponentType.Animator, 3622274400u);
-    public static void SetSkeleton(Entity e, ulong value) => ComponentAccess.SetULong(e, ComponentType.Animator, 3622274400u, value);
+    public static ulong GetSkeleton(Entity e) => ComponentAccess.GetULong(e, ComponentType.Animator, ScriptFields.Animator.Skeleton);
+    public static void SetSkeleton(Entity e, ulong value) => ComponentAccess.SetULong(e, ComponentType.Animator, ScriptFields.Animator.Skeleton, value);
     // ---- Handle ----
-    public static ulong GetRig(Entity e) => ComponentAccess.GetULong(e, ComponentType.Animator, 1727082831u);
-    public static void SetRig(Entity e, ulong value) => ComponentAccess.SetULong(e, ComponentType.Animator, 1727082831u, value);
+    public static ulong GetRig(Entity e) => ComponentAccess.GetULong(e, ComponentType.Animator, ScriptFields.Animator.Rig);
+    public static void SetRig(Entity e, ulong value) => ComponentAccess.SetULong(e, ComponentType.Animator, ScriptFields.Animator.Rig, value);
     // ---- Handle ----
-    public static ulong GetRigDefinition(Entity e) => ComponentAccess.GetULong(e, ComponentType.Animator, 599578082u);
-    public static void SetRigDefinition(Entity e, ulong value) => ComponentAccess.SetULong(e, ComponentType.Animator, 599578082u, value);
+    public static ulong GetRigDefinition(Entity e) => ComponentAccess.GetULong(e, ComponentType.Animator, ScriptFields.Animator.RigDefinition);
+    public static void SetRigDefinition(Entity e, ulong value) => ComponentAccess.SetULong(e, ComponentType.Animator, ScriptFields.Animator.RigDefinition, value);
     // ---- Handle ----
-    public static ulong GetClip(Entity e) => ComponentAccess.GetULong(e, ComponentType.Animator, 778047329u);
-    public static void SetClip(Entity e, ulong value) => ComponentAccess.SetULong(e, ComponentType.Animator, 778047329u, value);
+    public static ulong GetClip(Entity e) => ComponentAccess.GetULong(e, ComponentType.Animator, ScriptFields.Animator.Clip);
+    public static void SetClip(Entity e, ulong value) => ComponentAccess.SetULong(e, ComponentType.Animator, ScriptFields.Animator.Clip, value);
     // ---- Handle ----
-    public static ulong GetController(Entity e) => ComponentAccess.GetULong(e, ComponentType.Animator, 79477947u);
-    public static void SetController(Entity e, ulong value) => ComponentAccess.SetULong(e, ComponentType.Animator, 79477947u, value);
+    public static ulong GetController(Entity e) => ComponentAccess.GetULong(e, ComponentType.Animator, ScriptFields.Animator.Controller);
+    public static void SetController(Entity e, ulong value) => ComponentAccess.SetULong(e, ComponentType.Animator, ScriptFields.Animator.Controller, value);
     // ---- Boolean ----
-    public static bool GetLoop(Entity e) => ComponentAccess.GetBool(e, ComponentType.Animator, 4015783725u);
-    public static void SetLoop(Entity e, bool value) => ComponentAccess.SetBool(e, ComponentType.Animator, 4015783725u, value);
+    public static bool GetLoop(Entity e) => ComponentAccess.GetBool(e, ComponentType.Animator, ScriptFields.Animator.Loop);
+    public static void SetLoop(Entity e, bool value) => ComponentAccess.SetBool(e, ComponentType.Animator, ScriptFields.Animator.Loop, value);
     // ---- Boolean ----
-    public static bool GetEnableAnimationLayers(Entity e) => ComponentAccess.GetBool(e, ComponentType.Animator, 3515379968u);
-    public static void SetEnableAnimationLayers(Entity e, bool value) => ComponentAccess.SetBool(e, ComponentType.Animator, 3515379968u, value);
+    public static bool GetEnableAnimationLayers(Entity e) => ComponentAccess.GetBool(e, ComponentType.Animator, ScriptFields.Animator.EnableAnimationLayers);
+    public static void SetEnableAnimationLayers(Entity e, bool value) => ComponentAccess.SetBool(e, ComponentType.Animator, ScriptFields.Animator.EnableAnimationLayers, value);
     // ---- Boolean ----
-    public static bool GetEnableIk(Entity e) => ComponentAccess.GetBool(e, ComponentType.Animator, 682564912u);
-    public static void SetEnableIk(Entity e, bool value) => ComponentAccess.SetBool(e, ComponentType.Animator, 682564912u, value);
+    public static bool GetEnableIk(Entity e) => ComponentAccess.GetBool(e, ComponentType.Animator, ScriptFields.Animator.EnableIk);
+    public static void SetEnableIk(Entity e, bool value) => ComponentAccess.SetBool(e, ComponentType.Animator, ScriptFields.Animator.EnableIk, value);
     // ---- String ----
-    public static string GetInitialState(Entity e) => ComponentAccess.GetString(e, ComponentType.Animator, 1987133014u);
-    public static void SetInitialState(Entity e, string value) => ComponentAccess.SetString(e, ComponentType.Animator, 1987133014u, value);
+    public static string GetInitialState(Entity e) => ComponentAccess.GetString(e, ComponentType.Animator, ScriptFields.Animator.InitialState);
+    public static void SetInitialState(Entity e, string value) => ComponentAccess.SetString(e, ComponentType.Animator, ScriptFields.Animator.InitialState, value);
     // ---- Boolean ----
-    public static bool GetManualPoseEnabled(Entity e) => ComponentAccess.GetBool(e, ComponentType.Animator, 3850345977u);
-    public static void SetManualPoseEnabled(Entity e, bool value) => ComponentAccess.SetBool(e, ComponentType.Animator, 3850345977u, value);
+    public static bool GetManualPoseEnabled(Entity e) => ComponentAccess.GetBool(e, ComponentType.Animator, ScriptFields.Animator.ManualPoseEnabled);
+    public static void SetManualPoseEnabled(Entity e, bool value) => ComponentAccess.SetBool(e, ComponentType.Animator, ScriptFields.Animator.ManualPoseEnabled, value);
     // ---- Boolean ----
-    public static bool GetShowBones(Entity e) => ComponentAccess.GetBool(e, ComponentType.Animator, 1581317757u);
-    public static void SetShowBones(Entity e, bool value) => ComponentAccess.SetBool(e, ComponentType.Animator, 1581317757u, value);
+    public static bool GetShowBones(Entity e) => ComponentAccess.GetBool(e, ComponentType.Animator, ScriptFields.Animator.ShowBones);
+    public static void SetShowBones(Entity e, bool value) => ComponentAccess.SetBool(e, ComponentType.Animator, ScriptFields.Animator.ShowBones, value);
     // ---- Boolean ----
-    public static bool GetRenderBonesInFront(Entity e) => ComponentAccess.GetBool(e, ComponentType.Animator, 403061628u);
-    public static void SetRenderBonesInFront(Entity e, bool value) => ComponentAccess.SetBool(e, ComponentType.Animator, 403061628u, value);
+    public static bool GetRenderBonesInFront(Entity e) => ComponentAccess.GetBool(e, ComponentType.Animator, ScriptFields.Animator.RenderBonesInFront);
+    public static void SetRenderBonesInFront(Entity e, bool value) => ComponentAccess.SetBool(e, ComponentType.Animator, ScriptFields.Animator.RenderBonesInFront, value);
 }

@@ -10,10 +10,10 @@ public static class AudioListener
   public static bool Has(Entity e) => ComponentAccess.Has(e, Type);
 
   /// <summary>AudioListener.Enabled — Whether this listener is active.</summary>
-  public static bool IsEnabled(Entity e) => ComponentAccess.GetBool(e, Type, 3800168975u);
-  public static void SetEnabled(Entity e, bool value) => ComponentAccess.SetBool(e, Type, 3800168975u, value);
+  public static bool IsEnabled(Entity e) => ComponentAccess.GetBool(e, Type, ScriptFields.AudioListener.Enabled);
+  public static void SetEnabled(Entity e, bool value) => ComponentAccess.SetBool(e, Type, ScriptFields.AudioListener.Enabled, value);
 
   /// <summary>AudioListener.Gain — Master gain applied after listener processing.</summary>
-  public static float GetGain(Entity e) => ComponentAccess.GetFloat(e, Type, 390498085u);
-  public static void SetGain(Entity e, float value) => ComponentAccess.SetFloat(e, Type, 390498085u, value);
+  public static float GetGain(Entity e) => ComponentAccess.GetFloat(e, Type, ScriptFields.AudioListener.Gain);
+  public static void SetGain(Entity e, float value) => ComponentAccess.SetFloat(e, Type, ScriptFields.AudioListener.Gain, value);
 }

@@ -6,9 +6,9 @@ public static class Health
 {
     private const ComponentType Type = ComponentType.Health;
 
-    public static void SetMax(Entity entity, float value) => ComponentAccess.SetFloat(entity, Type, 2007353376u, value);
-    public static bool IsInvulnerable(Entity entity)      => ComponentAccess.GetBool(entity, Type, 2591719035u);
-    public static void SetInvulnerable(Entity entity, bool value) => ComponentAccess.SetBool(entity, Type, 2591719035u, value);
+    public static void SetMax(Entity entity, float value) => ComponentAccess.SetFloat(entity, Type, ScriptFields.Health.MaxHealth, value);
+    public static bool IsInvulnerable(Entity entity)      => ComponentAccess.GetBool(entity, Type, ScriptFields.Health.Invulnerable);
+    public static void SetInvulnerable(Entity entity, bool value) => ComponentAccess.SetBool(entity, Type, ScriptFields.Health.Invulnerable, value);
 
     // Live runtime data.
     public static bool Has(Entity entity) => entity.IsAlive && InternalCalls.Health_Has(entity.WorldId, entity.Handle);

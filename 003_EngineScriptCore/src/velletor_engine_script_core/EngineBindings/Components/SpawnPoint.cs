@@ -8,9 +8,9 @@ public static class SpawnPoint
 
     public static bool Has(Entity e) => ComponentAccess.Has(e, Type);
 
-    public static bool IsPlayerSpawn(Entity e) => ComponentAccess.GetBool(e, Type, 3964075371u);
-    public static void SetPlayerSpawn(Entity e, bool value) => ComponentAccess.SetBool(e, Type, 3964075371u, value);
+    public static bool IsPlayerSpawn(Entity e) => ComponentAccess.GetBool(e, Type, ScriptFields.SpawnPoint.PlayerSpawn);
+    public static void SetPlayerSpawn(Entity e, bool value) => ComponentAccess.SetBool(e, Type, ScriptFields.SpawnPoint.PlayerSpawn, value);
 
-    public static string GetTag(Entity e) => ComponentAccess.GetString(e, Type, 1659810159u);
-    public static void SetTag(Entity e, string value) => ComponentAccess.SetString(e, Type, 1659810159u, value);
+    public static string GetTag(Entity e) => ComponentAccess.GetString(e, Type, ScriptFields.SpawnPoint.Tag);
+    public static void SetTag(Entity e, string value) => ComponentAccess.SetString(e, Type, ScriptFields.SpawnPoint.Tag, value);
 }
