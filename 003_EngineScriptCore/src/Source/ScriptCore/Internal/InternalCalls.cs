@@ -58,7 +58,7 @@ internal static class InternalCalls
     // Render-smoothed placement. Server worlds have no render frame,
     // so these fall back to the straight authoritative values.
     private static bool IsServerWorld(ulong worldId)
-        => worldId != 0 && NativeApi.WorldGetKind(worldId) == 3u;
+        => worldId != 0 && (WorldKind)NativeApi.WorldGetKind(worldId) == WorldKind.Server;
 
     internal static Vector3 Transform_GetInterpolatedWorldPosition(ulong worldId, ulong entityHandle)
     {

@@ -460,7 +460,7 @@ internal static partial class NativeApi
     internal unsafe static void Bind(nint table)
     {
         nint* functions = ValidateTable(table, AbiVersion, FunctionCount, EntryNames);
-        debugLog = (delegate* unmanaged[Cdecl]<int, byte*, void>)(*functions);
+        debugLog = (delegate* unmanaged[Cdecl]<int, byte*, void>)functions[0];
         entityIsAlive = (delegate* unmanaged[Cdecl]<ulong, uint, int>)functions[1];
         entityGetName = (delegate* unmanaged[Cdecl]<ulong, uint, byte*>)functions[2];
         transformGetPosition = (delegate* unmanaged[Cdecl]<ulong, uint, InternalCalls.NativeVector3>)functions[3];
@@ -904,9 +904,9 @@ internal static partial class NativeApi
         BindBridge(null, null);
     }
 
-    internal unsafe static bool IsBound => ((nuint)(nint)bridgeTakePendingError) != 0u;
+    internal unsafe static bool IsBound => bridgeTakePendingError != null;
 
-    internal static int ExpectedTableSize => 8 + ((FunctionCount + 2) * nint.Size);
+    internal static int ExpectedTableSize => HeaderSize + ((FunctionCount + 2) * nint.Size);
 
     private unsafe static nint* ValidateTable(nint table, uint abiVersion, int functionCount, string[] entryNames)
     {
@@ -947,12 +947,12 @@ internal static partial class NativeApi
 
     private unsafe static string Utf8ToString(byte* text)
     {
-        return (((nuint)(nint)text) != 0u) ? System.Runtime.InteropServices.Marshal.PtrToStringUTF8((nint)text) ?? string.Empty : string.Empty;
+        return text != null ? System.Runtime.InteropServices.Marshal.PtrToStringUTF8((nint)text) ?? string.Empty : string.Empty;
     }
 
     private unsafe static string? Utf8ToNullableString(byte* text)
     {
-        return (((nuint)(nint)text) != 0u) ? System.Runtime.InteropServices.Marshal.PtrToStringUTF8((nint)text) : null;
+        return text != null ? System.Runtime.InteropServices.Marshal.PtrToStringUTF8((nint)text) : null;
     }
 
     internal ref struct Utf8Argument
