@@ -27,7 +27,7 @@ public readonly record struct InputControl(
     {
         if (encoded < 0) return null;
         return new InputControl(
-            (InputDevice)((int)((uint)encoded >> 24) & 0xFF),
+            (InputDevice)((encoded >> 24) & 0xFF),
             encoded & 0xFFFF,
             (InputModifiers)((encoded >> 16) & 0x07));
     }
