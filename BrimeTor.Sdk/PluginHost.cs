@@ -112,16 +112,16 @@ public sealed partial class PluginHost
     }
 
     /// <summary>The folder this plugin was loaded from.</summary>
-    public string PluginFolder => GetPath(0);
+    public string PluginFolder => GetPath(VelletorConstants.VELLETOR_PATH_PLUGIN);
 
     /// <summary>The open project's folder.</summary>
-    public string ProjectFolder => GetPath(1);
+    public string ProjectFolder => GetPath(VelletorConstants.VELLETOR_PATH_PROJECT);
 
     /// <summary>The project's content folder.</summary>
-    public string ContentFolder => GetPath(2);
+    public string ContentFolder => GetPath(VelletorConstants.VELLETOR_PATH_CONTENT);
 
     /// <summary>The plugin's data folder.</summary>
-    public string DataFolder => GetPath(3);
+    public string DataFolder => GetPath(VelletorConstants.VELLETOR_PATH_PLUGIN_DATA);
 
     /// <summary>Appends native bytes to the pinned list the context handle names.</summary>
     [UnmanagedCallersOnly(CallConvs = [typeof(CallConvCdecl)])]

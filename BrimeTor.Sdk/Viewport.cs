@@ -23,7 +23,7 @@ public readonly record struct ViewportInput(
     uint ButtonsDown, uint ButtonsPressed, uint ButtonsReleased,
     uint Modifiers, float Wheel)
 {
-    public bool LeftPressed => (ButtonsPressed & (1u << 0)) != 0;
+    public bool LeftPressed => (ButtonsPressed & BrimeTor.Native.VelletorConstants.VELLETOR_MOUSE_LEFT) != 0;
 
     internal static unsafe ViewportInput From(BrimeTor.Native.VelletorViewportInput* input) => new(
         input->hovered != 0,
