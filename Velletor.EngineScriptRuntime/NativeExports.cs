@@ -110,7 +110,6 @@ public static class NativeExports
     /// </summary>
     [UnmanagedCallersOnly(EntryPoint = "Velletor_ScriptRuntime_CreateInstance", CallConvs = [typeof(CallConvCdecl)])]
     public static int CreateInstance(ulong worldId, uint entityId, ulong instanceId, nint typeNameUtf8)
-
     {
         try
         {
