@@ -27,7 +27,7 @@ internal static partial class NativeApi
         using Utf8Argument messageText = new Utf8Argument(message, stackalloc byte[Utf8Argument.StackBytes]);
         fixed (byte* messageUtf8 = messageText)
         {
-            log(2, messageUtf8);
+            log((int)LogLevel.Error, messageUtf8);
         }
     }
 
