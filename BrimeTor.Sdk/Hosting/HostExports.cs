@@ -66,16 +66,16 @@ internal static class HostExports
     [UnmanagedCallersOnly(CallConvs = [typeof(CallConvCdecl)])]
     public static unsafe int Load(VelletorHost* host, byte* assemblyPath, VelletorPluginCallbacks* callbacks, long* session, byte* error, int errorCapacity)
     {
-        PluginLoadContext? context = null;
+        PluginLoadContext? loadContext = null;
         PluginSession? loaded = null;
         try
         {
             string path = Path.GetFullPath(NativeUtf8.Read(assemblyPath));
             string name = Path.GetFileNameWithoutExtension(path);
-            context = new PluginLoadContext(name, Path.GetDirectoryName(path)!);
-            Type type = FindPluginType(context.LoadFromFileInMemory(path));
+            loadContext = new PluginLoadContext(name, Path.GetDirectoryName(path)!);
+            Type type = FindPluginType(loadContext.LoadFromFileInMemory(path));
 
-            loaded = new PluginSession(host, context, name);
+            loaded = new PluginSession(host, loadContext, name);
             *session = loaded.Token;
             EditorPlugin plugin = (EditorPlugin)Activator.CreateInstance(type)!;
             plugin.Host = new PluginHost(loaded);
@@ -97,7 +97,7 @@ internal static class HostExports
             }
             else
             {
-                context?.Unload();
+                loadContext?.Unload();
             }
 
             return (int)Result.Failed;

@@ -64,11 +64,11 @@ internal sealed class PluginSession
     private static readonly ConcurrentDictionary<long, PluginSession> running = new();
     private static readonly ConcurrentDictionary<long, WeakReference> released = new();
 
-    public unsafe PluginSession(VelletorHost* host, PluginLoadContext context, string name)
+    public unsafe PluginSession(VelletorHost* host, PluginLoadContext loadContext, string name)
     {
         Host = host;
         Context = host->context;
-        this.context = context;
+        this.loadContext = loadContext;
         Name = name;
         Token = Interlocked.Increment(ref nextToken);
         _ = running[Token] = this;
@@ -189,8 +189,8 @@ internal sealed class PluginSession
 
         Plugin = null;
         Host = null;
-        PluginLoadContext? toUnload = context;
-        context = null;
+        PluginLoadContext? toUnload = loadContext;
+        loadContext = null;
         if (toUnload is not null)
         {
             released[Token] = new(toUnload, trackResurrection: true);
@@ -227,7 +227,7 @@ internal sealed class PluginSession
         return false;
     }
 
-    private PluginLoadContext? context;
+    private PluginLoadContext? loadContext;
 
     private volatile bool releasedFlag;
 
